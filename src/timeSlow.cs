@@ -101,6 +101,7 @@ public class timeSlow : MonoBehaviour
         //slow(s)
 
         effectTimer = gameZone.GetComponent<levelsNstuff>().slowTime;
+        timer2 = effectTimer;
         // For example, a slowAmount of 0.3 gives a timeScale of 0.7.
         Time.timeScale = 1-slowAmount;
     }

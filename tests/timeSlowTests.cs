@@ -21,6 +21,6 @@ public class timeSlowTests
     [Fact]
     public void SlowEndsAfterSlowTimeAndButtonTakesNextClickAfterCooldown()
     {
-        Assert.Contains("3 s: timeScale 0.7, cooldown 2\n4 s: timeScale 1, cooldown 1\n5 s: timeScale 1, cooldown 0\nfreezeTime plays\n6 s: timeScale 0.7, cooldown 3\n", Run("0.3 4 2.5 9"));
+        Assert.Contains("3 s: timeScale 0.7, cooldown 2\n4 s: timeScale 1, cooldown 1\n5 s: timeScale 1, cooldown 0\nfreezeTime plays\n6 s: timeScale 0.7, cooldown 3\n7 s: timeScale 0.7, cooldown 2\n", Run("0.3 4 2.5 9"));
     }
 }

@@ -24,8 +24,8 @@ public static class Program
         button.SendMessage("Start");
         Time.timeScale = 1;
 
-        float gameTime = 0;
-        for (int frame = 1; frame <= float.Parse(args[3]) * 50; frame++)
+        float gameTime = 0, frames = float.Parse(args[3]) * 50;
+        for (int frame = 1; frame <= frames; frame++)
         {
             zone.unlockTimeFreeze = frame > 50;
             if (collider.enabled)

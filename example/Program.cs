@@ -19,8 +19,6 @@ public static class Program
         var slow = button.AddComponent<timeSlow>();
         slow.gameZone = zone.gameObject;
         slow.cdTimer = button.AddComponent<TMP_Text>();
-        slow.timer_cooldown = zone.slowCD;
-        slow.effectTimer = zone.slowTime;
         button.SendMessage("Start");
         Time.timeScale = 1;
 

@@ -66,7 +66,6 @@ public class timeSlow : MonoBehaviour
             // run at wall-clock speed while time is slowed. For example, at scale 0.5 each 0.02
             // step counts 0.04.
             timer -= Time.deltaTime / Time.timeScale;
-            timer2-= Time.deltaTime / Time.timeScale;
             // The cast truncates, so 2.9 seconds shows as 2.
             cdTimer.SetText(((int)timer).ToString());
             cdTimer.enabled = true;
@@ -80,7 +79,10 @@ public class timeSlow : MonoBehaviour
                 render.color = afterCdColor;
                 cdTimer.enabled = false;
             }
-
+        }
+        if (gameZone.GetComponent<levelsNstuff>().slowActive)
+        {
+            timer2-= Time.deltaTime / Time.timeScale;
             if (timer2 <= 0.0f)
             {
                 timer2 = effectTimer;
@@ -97,6 +99,7 @@ public class timeSlow : MonoBehaviour
         cdDisable.enabled = !cdDisable.enabled;
         render.color = cdColor;
         timer_locked_out = true;
+        timer = timer_cooldown;
 
         //slow(s)
 

@@ -22,5 +22,9 @@ public class timeSlowTests
     public void SlowEndsAfterSlowTimeAndButtonTakesNextClickAfterCooldown()
     {
         Assert.Contains("3 s: timeScale 0.7, cooldown 2\n4 s: timeScale 1, cooldown 1\n5 s: timeScale 1, cooldown 0\nfreezeTime plays\n6 s: timeScale 0.7, cooldown 3\n7 s: timeScale 0.7, cooldown 2\n", Run("0.3 4 2.5 9"));
+        Run("0.5 2 4 2");
+        for (int step = 0; step < 100; step++)
+            timeSlow.FindObjectOfType<timeSlow>().gameObject.SendMessage("FixedUpdate");
+        Assert.Equal(1, UnityEngine.Time.timeScale);
     }
 }

@@ -23,11 +23,11 @@ public class timeSlow : MonoBehaviour
     public bool slowActive = false;
 
 
-    bool justClicked;
+    bool stillLocked;
 
     void Start()
     {
-        justClicked = true;
+        stillLocked = true;
         cdDisable = GetComponent<BoxCollider2D>();
         render = GetComponent<SpriteRenderer>();
         GetComponent<BoxCollider2D>().enabled = false;
@@ -41,13 +41,13 @@ public class timeSlow : MonoBehaviour
         timer_cooldown = gameZone.GetComponent<levelsNstuff>().slowCD;
         effectTimer = gameZone.GetComponent<levelsNstuff>().slowTime;
 
-        // justClicked makes this run once, on the first frame after unlocking.
-        if (gameZone.GetComponent<levelsNstuff>().unlockTimeFreeze == true && justClicked)
+        // stillLocked makes this run once, on the first frame after unlocking.
+        if (gameZone.GetComponent<levelsNstuff>().unlockTimeFreeze == true && stillLocked)
         {
             GetComponent<BoxCollider2D>().enabled = true;
             render.color = afterCdColor;
             
-            justClicked = false;
+            stillLocked = false;
         }
 
         

@@ -11,7 +11,7 @@ public class timeSlow : MonoBehaviour
     public float timer_cooldown;
     bool timer_locked_out;
     float timer;
-    float timer2;
+    float slowTimer;
 
     public TMP_Text cdTimer;
     public float effectTimer;
@@ -33,7 +33,7 @@ public class timeSlow : MonoBehaviour
         GetComponent<BoxCollider2D>().enabled = false;
         render.color = cdColor;
         timer = timer_cooldown;
-        timer2 = effectTimer;
+        slowTimer = effectTimer;
     }
     public void Update()
     {
@@ -82,10 +82,10 @@ public class timeSlow : MonoBehaviour
         }
         if (gameZone.GetComponent<levelsNstuff>().slowActive)
         {
-            timer2-= Time.deltaTime / Time.timeScale;
-            if (timer2 <= 0.0f)
+            slowTimer-= Time.deltaTime / Time.timeScale;
+            if (slowTimer <= 0.0f)
             {
-                timer2 = effectTimer;
+                slowTimer = effectTimer;
                 Time.timeScale = 1f;
                 gameZone.GetComponent<levelsNstuff>().slowActive = false;
             }
@@ -104,7 +104,7 @@ public class timeSlow : MonoBehaviour
         //slow(s)
 
         effectTimer = gameZone.GetComponent<levelsNstuff>().slowTime;
-        timer2 = effectTimer;
+        slowTimer = effectTimer;
         // For example, a slowAmount of 0.3 gives a timeScale of 0.7.
         Time.timeScale = 1-slowAmount;
     }

@@ -28,7 +28,7 @@ public static class Program
             zone.unlockTimeFreeze = frame > 50;
             if (collider.enabled)
                 button.SendMessage("OnMouseDown");
-            for (gameTime += 0.02f * Time.timeScale; gameTime >= 0.02f; gameTime -= 0.02f)
+            for (gameTime += Time.deltaTime * Time.timeScale; gameTime >= Time.deltaTime; gameTime -= Time.deltaTime)
                 button.SendMessage("FixedUpdate");
             button.SendMessage("Update");
             if (frame % 50 == 0)
